@@ -3,8 +3,10 @@ using UnityEngine.UI;
 
 public class SteerSliderHandler : MonoBehaviour {
 
+	private RCCCarControllerV2 carController;
 	// Use this for initialization
 	void Start () {
+		carController = gameObject.GetComponent<RCCCarControllerV2>();
 	}
 	
 	// Update is called once per frame
@@ -17,5 +19,6 @@ public class SteerSliderHandler : MonoBehaviour {
 	/// </summary>
 	public void OnValueChange(Slider slider)
 	{
+		carController.steerInput = slider.value;
 	}
 }

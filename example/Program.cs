@@ -32,7 +32,7 @@ static class Program
         Screen("Main menu (level 0)");
         Engine.Load<MMAds>("MainMenuAds");
         UIHelper ui = Engine.Load<UIHelper>("UIHelper");
-        Engine.Frame(0.1f);
+        Engine.Frame(0.25f);
         ui.RateUs();
         ui.loadLevel(1);
 
@@ -48,7 +48,7 @@ static class Program
             s.rightButton = arrows[1].gameObject;
             s.vehcileLocationTransforms = Enumerable.Range(0, 3).Select(i => new GameObject("VehicleSpot" + i).transform).ToArray();
         });
-        Engine.Frame(0.1f);
+        Engine.Frame(0.25f);
         Action report = () => Say("vehicle " + GameConstants.SelectedVehicle + ", camera on " + follow.target.name + ", " + Shown(arrows));
         report();
         selection.RightButton();

@@ -44,7 +44,7 @@ namespace UnityEngine
             waiting.Clear();
             foreach (GameObject go in scene.ToArray())
                 if (go.activeSelf)
-                    foreach (MonoBehaviour b in go.Behaviours())
+                    foreach (MonoBehaviour b in go.Components<MonoBehaviour>())
                         if (b.enabled)
                             b.Tick();
             foreach (KeyValuePair<float, IEnumerator> routine in started)

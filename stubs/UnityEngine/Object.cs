@@ -39,7 +39,7 @@ namespace UnityEngine
             if (activeSelf == value)
                 return;
             activeSelf = value;
-            foreach (MonoBehaviour b in Behaviours())
+            foreach (MonoBehaviour b in Components<MonoBehaviour>())
             {
                 if (value)
                     b.Activate();
@@ -64,20 +64,15 @@ namespace UnityEngine
             return components.OfType<T>().FirstOrDefault();
         }
 
-        internal IEnumerable<T> OwnComponents<T>()
+        internal T[] Components<T>()
         {
             return components.OfType<T>().ToArray();
-        }
-
-        internal MonoBehaviour[] Behaviours()
-        {
-            return components.OfType<MonoBehaviour>().ToArray();
         }
 
         /// <summary>Calls the named method, private ones too, on each script of this object that has it.</summary>
         public void SendMessage(string methodName, object value = null)
         {
-            foreach (MonoBehaviour b in Behaviours())
+            foreach (MonoBehaviour b in Components<MonoBehaviour>())
                 b.Send(methodName, value);
         }
     }
@@ -88,11 +83,7 @@ namespace UnityEngine
         public Transform transform { get { return gameObject.transform; } }
         public string tag { get { return gameObject.tag; } }
 
-        public override string name
-        {
-            get { return gameObject.name; }
-            set { gameObject.name = value; }
-        }
+        public override string name { get { return gameObject.name; } }
 
         public T GetComponent<T>()
         {
@@ -102,7 +93,7 @@ namespace UnityEngine
         /// <summary>This object's components of type T, then those of its children, depth first.</summary>
         public T[] GetComponentsInChildren<T>()
         {
-            List<T> found = new List<T>(gameObject.OwnComponents<T>());
+            List<T> found = new List<T>(gameObject.Components<T>());
             foreach (Transform child in transform.children)
                 found.AddRange(child.GetComponentsInChildren<T>());
             return found.ToArray();

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine's static services: the console, the game clock, scene loading, URLs and
-// PlayerPrefs (kept for the run only).
+// Stand-in for the Unity engine's static services: the console, the game clock, level loads (logged and kept, the
+// caller lays the level out), URLs and PlayerPrefs (kept for the run only).
 using System.Collections.Generic;
 
 namespace UnityEngine

@@ -25,12 +25,11 @@ public class ControlSwitcher : MonoBehaviour
     }
 
     /// <summary>
-    /// Shows only the first control. Because this runs on every enable, the choice resets whenever
-    /// the object is re-enabled.
+    /// Shows only the control set by currentControl. Because this runs on every enable, the choice
+    /// resets to it whenever the object is re-enabled.
     /// </summary>
     void setDefault()
     {
-        controlIndex = 0;
         DisableAllControls();
         activateCurrentControl();
     }

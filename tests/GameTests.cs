@@ -184,6 +184,8 @@ public class GameTests
             switcher.SwitchControl();
             Assert.Equal(new[] { control }, On(controls));
         }
+        Engine.Load<ControlSwitcher>("Switcher", c => { c.controls = controls.Select(t => t.gameObject).ToArray(); c.currentControl = 3; });
+        Assert.Equal(new[] { 2 }, On(controls));
     }
 
     [Fact]
